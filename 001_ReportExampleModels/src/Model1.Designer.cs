@@ -2,9 +2,9 @@ namespace ReportExample.Models
 {
     using System;
     using System.ComponentModel;
-    using System.Data.EntityClient;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
 
@@ -367,7 +367,7 @@ namespace ReportExample.Models
             {
                 OnProcessorNameChanging(value);
                 ReportPropertyChanging("ProcessorName");
-                _ProcessorName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _ProcessorName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("ProcessorName");
                 OnProcessorNameChanged();
             }

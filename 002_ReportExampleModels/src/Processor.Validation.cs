@@ -4,8 +4,8 @@ namespace ReportExample.Models
 {
     using System.Data.Entity;
     using System.Data.Entity.Infrastructure;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Security.Permissions;
     using System.Xml.Serialization;
     
