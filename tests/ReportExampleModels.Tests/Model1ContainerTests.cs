@@ -1,6 +1,7 @@
 extern alias Models001;
 
 using System;
+using System.Configuration;
 using System.Data;
 using System.Data.Common;
 using System.Data.Entity.Core.EntityClient;
@@ -19,7 +20,7 @@ namespace ReportExample.Models.Tests
     {
         private static readonly string Database = Path.Combine(AppContext.BaseDirectory, "Model1.db");
 
-        private const string ConnectionString = "metadata=res://*/Model1.csdl|res://*/Model1.ssdl|res://*/Model1.msl;provider=System.Data.SQLite.EF6;provider connection string=\"data source=|DataDirectory|Model1.db;foreign keys=True\"";
+        private static readonly string ConnectionString = ConfigurationManager.ConnectionStrings["Model1Container"].ConnectionString;
 
         static Model1ContainerTests()
         {
@@ -33,7 +34,10 @@ namespace ReportExample.Models.Tests
             using (var connection = new SQLiteConnection("data source=" + Database))
             {
                 connection.Open();
-                new SQLiteCommand(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Model1.sql")), connection).ExecuteNonQuery();
+                using (var command = new SQLiteCommand(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Model1.sql")), connection))
+                {
+                    command.ExecuteNonQuery();
+                }
             }
         }
 
