@@ -243,7 +243,7 @@ namespace ReportExample.Models
                 OnProcessorIdChanged();
             }
         }
-        private global::System.Int32 _ProcessorId;
+        private int _ProcessorId;
         #endregion
     
         #region Navigation Properties
@@ -291,13 +291,13 @@ namespace ReportExample.Models
 
         partial void OnIdChanging(int value);
         partial void OnIdChanged();
-        partial void OnComputerNameChanging(global::System.String value);
+        partial void OnComputerNameChanging(string value);
         partial void OnComputerNameChanged();
         partial void OnHDDChanging(int value);
         partial void OnHDDChanged();
-        partial void OnProductionDateChanging(global::System.Nullable<global::System.DateTime> value);
+        partial void OnProductionDateChanging(Nullable<DateTime> value);
         partial void OnProductionDateChanged();
-        partial void OnProcessorIdChanging(global::System.Int32 value);
+        partial void OnProcessorIdChanging(int value);
         partial void OnProcessorIdChanged();
     }
     
@@ -367,7 +367,7 @@ namespace ReportExample.Models
             {
                 OnProcessorNameChanging(value);
                 ReportPropertyChanging("ProcessorName");
-                _ProcessorName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _ProcessorName = StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("ProcessorName");
                 OnProcessorNameChanged();
             }
@@ -404,7 +404,7 @@ namespace ReportExample.Models
 
         partial void OnIdChanging(int value);
         partial void OnIdChanged();
-        partial void OnProcessorNameChanging(global::System.String value);
+        partial void OnProcessorNameChanging(string value);
         partial void OnProcessorNameChanged();
     }
 
